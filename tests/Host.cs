@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using Microsoft.SharePoint;
+using Microsoft.SharePoint.Administration;
+using Xunit;
+
+// The features share the stand-in's current context, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PropertyManagementFeatures.Tests
+{
+    /// <summary>
+    /// Does the host's part: a new site whose owner is the current user, and the solution's features
+    /// installed from their manifests and activated on it.
+    /// </summary>
+    static class Host
+    {
+        public const string Owner = "agency\\owner";
+
+        public static SPWeb NewWeb()
+        {
+            return SPSite.Create(Owner).OpenWeb();
+        }
+
+        public static SPWeb Activate(SPWeb web, params string[] features)
+        {
+            foreach (string feature in features)
+            {
+                string manifest = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Features", feature, "Feature.xml");
+                web.Features.Add(SPFarm.Local.FeatureDefinitions.Add(manifest).Id);
+            }
+            return web;
+        }
+
+        public static SPWeb ActivateAll()
+        {
+            return Activate(NewWeb(), "ListInstances", "PropertyManagementTypes", "PropertyManagementWorkflow");
+        }
+
+        public static SPListItem AddProperty(SPWeb web)
+        {
+            SPListItem property = web.Lists["Properties"].Items.Add();
+            property["Title"] = "3 Mill Lane";
+            property.Update();
+            return property;
+        }
+    }
+}
