@@ -49,7 +49,6 @@ namespace Microsoft.SharePoint
         {
             XElement feature = XDocument.Load(featureXmlPath).Root;
             Id = new Guid((string)feature.Attribute("Id"));
-            DisplayName = (string)feature.Attribute("Title");
             ReceiverAssembly = (string)feature.Attribute("ReceiverAssembly");
             ReceiverClass = (string)feature.Attribute("ReceiverClass");
             Elements = feature.Descendants(feature.Name.Namespace + "ElementManifest")
@@ -58,7 +57,6 @@ namespace Microsoft.SharePoint
         }
 
         public Guid Id { get; private set; }
-        public string DisplayName { get; private set; }
         public string ReceiverAssembly { get; private set; }
         public string ReceiverClass { get; private set; }
         internal List<XElement> Elements { get; private set; }
@@ -103,11 +101,11 @@ namespace Microsoft.SharePoint
                 case "ContentType":
                     SPContentTypeId id = new SPContentTypeId((string)element.Attribute("ID"));
                     XElement editForm = element.Descendants().FirstOrDefault(e => e.Name.LocalName == "Edit");
-                    web.ContentTypes[id] = new SPContentType(id, (string)element.Attribute("Name"), (string)editForm);
+                    web.ContentTypes[id] = new SPContentType(id, (string)editForm);
                     break;
                 case "Workflow":
                     Guid templateId = new Guid((string)element.Attribute("Id"));
-                    web.WorkflowTemplates[templateId] = new SPWorkflowTemplate(templateId, (string)element.Attribute("Name"),
+                    web.WorkflowTemplates[templateId] = new SPWorkflowTemplate(templateId,
                         SPUtility.LoadType((string)element.Attribute("CodeBesideAssembly"), (string)element.Attribute("CodeBesideClass")));
                     break;
             }

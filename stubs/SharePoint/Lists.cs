@@ -344,15 +344,13 @@ namespace Microsoft.SharePoint
 
     public class SPContentType
     {
-        internal SPContentType(SPContentTypeId id, string name, string editFormUrl)
+        internal SPContentType(SPContentTypeId id, string editFormUrl)
         {
             Id = id;
-            Name = name;
             EditFormUrl = editFormUrl;
         }
 
         public SPContentTypeId Id { get; private set; }
-        public string Name { get; private set; }
         public string EditFormUrl { get; private set; }
     }
 

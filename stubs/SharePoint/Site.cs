@@ -107,22 +107,17 @@ namespace Microsoft.SharePoint
         public int ID { get; internal set; }
     }
 
-    public class SPPrincipal : SPMember
+    public class SPUser : SPMember
     {
         public string LoginName { get; internal set; }
         public string Name { get; internal set; }
-    }
-
-    public class SPUser : SPPrincipal
-    {
-        public string Email { get; internal set; }
     }
 
     public class SPUserCollection : List<SPUser>
     {
         public void Add(string loginName, string email, string name, string notes)
         {
-            Add(new SPUser { ID = Count + 1, LoginName = loginName, Email = email, Name = name });
+            Add(new SPUser { ID = Count + 1, LoginName = loginName, Name = name });
         }
     }
 }

@@ -11,7 +11,6 @@ namespace Microsoft.SharePoint.Utilities
     [Flags]
     public enum SPRedirectFlags
     {
-        Default = 0,
         UseSource = 1
     }
 
@@ -28,8 +27,6 @@ namespace Microsoft.SharePoint.Utilities
     public class SPPrincipalInfo
     {
         public int PrincipalId { get; internal set; }
-        public string LoginName { get; internal set; }
-        public string DisplayName { get; internal set; }
     }
 
     public static class SPUtility
@@ -40,7 +37,7 @@ namespace Microsoft.SharePoint.Utilities
         public static SPPrincipalInfo ResolvePrincipal(SPWeb web, string input, SPPrincipalType scopes, SPPrincipalSource sources, SPUserCollection usersContainer, bool inputIsEmailOnly)
         {
             SPUser user = web.SiteUsers.Find(u => string.Equals(u.LoginName, input, StringComparison.OrdinalIgnoreCase) || string.Equals(u.Name, input, StringComparison.OrdinalIgnoreCase));
-            return user == null ? null : new SPPrincipalInfo { PrincipalId = user.ID, LoginName = user.LoginName, DisplayName = user.Name };
+            return user == null ? null : new SPPrincipalInfo { PrincipalId = user.ID };
         }
 
         /// <summary>

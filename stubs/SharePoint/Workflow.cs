@@ -21,22 +21,19 @@ namespace Microsoft.SharePoint.Workflow
 
     public class SPWorkflowTemplate
     {
-        internal SPWorkflowTemplate(Guid id, string name, Type type)
+        internal SPWorkflowTemplate(Guid id, Type type)
         {
             Id = id;
-            Name = name;
             Type = type;
         }
 
         public Guid Id { get; private set; }
-        public string Name { get; private set; }
         internal Type Type { get; private set; }
     }
 
     public class SPWorkflowAssociation
     {
         public Guid Id { get; private set; }
-        public string Name { get; private set; }
         public SPWorkflowTemplate BaseTemplate { get; private set; }
         public SPList TaskList { get; private set; }
         public SPList HistoryList { get; private set; }
@@ -47,7 +44,7 @@ namespace Microsoft.SharePoint.Workflow
 
         public static SPWorkflowAssociation CreateListAssociation(SPWorkflowTemplate baseTemplate, string name, SPList taskList, SPList historyList)
         {
-            return new SPWorkflowAssociation { Id = Guid.NewGuid(), Name = name, BaseTemplate = baseTemplate, TaskList = taskList, HistoryList = historyList };
+            return new SPWorkflowAssociation { Id = Guid.NewGuid(), BaseTemplate = baseTemplate, TaskList = taskList, HistoryList = historyList };
         }
     }
 
