@@ -23,6 +23,19 @@ namespace PropertyManagementFeatures.Tests
             return page;
         }
 
+        /// <summary>
+        /// Completes the workflow's first tasks, as the standard task form does.
+        /// </summary>
+        private static SPList CompleteTasks(SPWeb web, int count)
+        {
+            SPList tasks = web.Lists["Property Management Tasks"];
+            for (int i = 0; i < count; i++)
+            {
+                WorkflowTests.Complete(tasks.Items[i]);
+            }
+            return tasks;
+        }
+
         private static string Query(SPListItem task)
         {
             return "List=" + task.ParentList.ID + "&ID=" + task.ID;
@@ -33,8 +46,7 @@ namespace PropertyManagementFeatures.Tests
         {
             SPWeb web = Host.ActivateAll();
             SPListItem property = Host.AddProperty(web);
-            SPList tasks = web.Lists["Property Management Tasks"];
-            WorkflowTests.Complete(tasks.Items[0]);
+            SPList tasks = CompleteTasks(web, 1);
 
             Open<PropertyOnlineTaskForm>(Query(tasks.Items[1]) + "&Source=/Default.aspx").submit_OnClick(null, EventArgs.Empty);
 
@@ -49,9 +61,7 @@ namespace PropertyManagementFeatures.Tests
         {
             SPWeb web = Host.ActivateAll();
             SPListItem property = Host.AddProperty(web);
-            SPList tasks = web.Lists["Property Management Tasks"];
-            WorkflowTests.Complete(tasks.Items[0]);
-            WorkflowTests.Complete(tasks.Items[1]);
+            SPList tasks = CompleteTasks(web, 2);
 
             Open<PropertySaleTaskForm>(Query(tasks.Items[2])).cancel_OnClick(null, EventArgs.Empty);
             Assert.Equal("Not Started", tasks.Items[2]["Status"]);

@@ -3,7 +3,6 @@
 // workflows associated with it, as SharePoint does.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using Microsoft.SharePoint.Utilities;
 using Microsoft.SharePoint.Workflow;
 
@@ -307,7 +306,7 @@ namespace Microsoft.SharePoint
                     receiver.ItemUpdated(properties);
                 }
             }
-            foreach (SPWorkflowAssociation association in ParentList.WorkflowAssociations.Values.ToList())
+            foreach (SPWorkflowAssociation association in ParentList.WorkflowAssociations.Values)
             {
                 if (association.Enabled && (added ? association.AutoStartCreate : association.AutoStartChange))
                 {
