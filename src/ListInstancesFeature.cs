@@ -18,24 +18,27 @@ namespace PropertyManagementFeatures
     internal class ListInstancesFeature : SPFeatureReceiver
     {
         /// <summary>
-        /// Runs every time the feature is activated, and nothing checks for existing data, so
-        /// activating again adds a second full set of sample items to every list.
+        /// Runs every time the feature is activated, but fills the lists only while the Properties
+        /// list is empty, so activating again adds no second set of sample items.
         /// </summary>
         public override void FeatureActivated(SPFeatureReceiverProperties properties)
         {
+            SPWeb featureWeb = (SPWeb)properties.Feature.Parent;
+            if (featureWeb.Lists["Properties"].Items.Count > 0)
+            {
+                return;
+            }
             // Order matters: Properties is filled first so the two homes get item IDs 1 and 2,
-            // which every later list refers to by hard-coded lookup ID. This holds only when the
-            // Properties list is empty before activation; on a list that already has items, the
-            // new homes get other IDs and the later lookups point at whatever items hold IDs 1 and
-            // 2.
-            PopulatePropertyList();
-            PopulateVendorList();
-            PopulateFeeList();
-            PopulatePropertyFeaturesList();
-            PopulateRoomList();
+            // which every later list refers to by hard-coded lookup ID; this holds because the
+            // Properties list is empty before.
+            PopulatePropertyList(featureWeb);
+            PopulateVendorList(featureWeb);
+            PopulateFeeList(featureWeb);
+            PopulatePropertyFeaturesList(featureWeb);
+            PopulateRoomList(featureWeb);
             // Viewings run last; they only reference properties and the current user, so their
             // place after the other lists is not required by the shown code.
-            PopulateViewingAppointmentList();
+            PopulateViewingAppointmentList(featureWeb);
         }
 
         /// <summary>
@@ -54,19 +57,18 @@ namespace PropertyManagementFeatures
         {
         }
 
-        protected void PopulatePropertyList()
+        protected void PopulatePropertyList(SPWeb featureWeb)
         {
-            // A new SPSite is opened from the context site's ID rather than reusing
-            // SPContext.Current.Site, so it can be disposed here by the using block; disposing the
-            // context objects would break the rest of the request. This also means
-            // SPContext.Current must be non-null, which is the case only when activation happens
-            // in a web request, not from a command line.
-            using (SPSite site = new SPSite(SPContext.Current.Site.ID))
+            // A new SPSite is opened from the feature's web rather than reusing that web, so it can
+            // be disposed here by the using block; disposing the feature's own objects would break
+            // the rest of the activation. The feature's web is there whether activation happens in
+            // a web request or from a command line.
+            using (SPSite site = new SPSite(featureWeb.Site.ID))
             {
-                // OpenWeb with no arguments opens the web that the site's URL points at, so items
-                // go into the lists of that web; a list missing by these display names throws when
-                // the indexer runs.
-                using (SPWeb web = site.OpenWeb())
+                // OpenWeb with the web's ID opens the feature's own web, so items go into the
+                // lists of that web; a list missing by these display names throws when the indexer
+                // runs.
+                using (SPWeb web = site.OpenWeb(featureWeb.ID))
                 {
                     // Wraps the activating user so it can fill person fields; web.CurrentUser is
                     // the account that switched the feature on.
@@ -84,15 +86,13 @@ namespace PropertyManagementFeatures
                     item["Country"] = "UK";
                     item["Postcode"] = "HT1 4TW";
                     item["Property_x0020_Class"] = "Residential";
-                    // This value is overwritten further down, where the same field gets "Offer
-                    // Over" before Update; only the later value is saved.
                     item["Property_x0020_Type"] = "Bungalow";
                     item["Ownership"] = "Freehold";
                     item["Property Area"] = "London";
                     item["Agent Branch"] = "London";
                     item["Property Description"] = "Lorem ipsum dolor sit amet, consectetur adipisicing elit, sed do eiusmod tempor incididunt ut labore et dolore magna aliqua. Ut enim ad minim veniam, quis nostrud exercitation ullamco laboris nisi ut aliquip ex ea commodo consequat. Duis aute irure dolor in reprehenderit in voluptate velit esse cillum dolore eu fugiat nulla pariatur. Excepteur sint occaecat cupidatat non proident, sunt in culpa qui officia deserunt mollit anim id est laborum.";
                     item["Property Note"] = "";
-                    item["Property_x0020_Type"] = "Offer Over";
+                    item["Price_x0020_Qualifier"] = "Offer Over";
                     // Stored as a number, 230000; the second home uses 300000.
                     item["Property Price"] = 230000;
                     item["Negotiator"] = userValue1;
@@ -123,7 +123,7 @@ namespace PropertyManagementFeatures
                     item["Agent Branch"] = "London";
                     item["Property Description"] = "Lorem ipsum dolor sit amet, consectetur adipisicing elit, sed do eiusmod tempor incididunt ut labore et dolore magna aliqua. Ut enim ad minim veniam, quis nostrud exercitation ullamco laboris nisi ut aliquip ex ea commodo consequat. Duis aute irure dolor in reprehenderit in voluptate velit esse cillum dolore eu fugiat nulla pariatur. Excepteur sint occaecat cupidatat non proident, sunt in culpa qui officia deserunt mollit anim id est laborum."; 
                     item["Property Note"] = "";
-                    item["Property_x0020_Type"] = "Offer Over";
+                    item["Price_x0020_Qualifier"] = "Offer Over";
                     item["Property Price"] = 300000;
                     item["Negotiator"] = userValue1;
                     item["Require_x0020_Mortage"] = 1;
@@ -136,11 +136,11 @@ namespace PropertyManagementFeatures
             }
         }
 
-        protected void PopulateVendorList()
+        protected void PopulateVendorList(SPWeb featureWeb)
         {
-            using (SPSite site = new SPSite(SPContext.Current.Site.ID))
+            using (SPSite site = new SPSite(featureWeb.Site.ID))
             {
-                using (SPWeb web = site.OpenWeb())
+                using (SPWeb web = site.OpenWeb(featureWeb.ID))
                 {
                     SPFieldUserValue userValue1 = new SPFieldUserValue(web, web.CurrentUser.ID, web.CurrentUser.LoginName);
                     SPList list = web.Lists["Vendors"];
@@ -172,8 +172,8 @@ namespace PropertyManagementFeatures
                     item["Country"] = "UK";
                     item["Postcode"] = "HT1 4TW";
                     item["Contact_x0020_Title"] = "Ms";
-                    item["Surname"] = "Linda";
-                    item["FirstName"] = "Lee";
+                    item["Surname"] = "Lee";
+                    item["FirstName"] = "Linda";
                     item["CellPhone"] = "07700900456";
                     // The same lookup value object is reused; it holds only an ID and text, so
                     // sharing it between items is harmless.
@@ -189,8 +189,8 @@ namespace PropertyManagementFeatures
                     item["Country"] = "UK";
                     item["Postcode"] = "HT1 4TW";
                     item["Contact_x0020_Title"] = "Mr";
-                    item["Surname"] = "Andy";
-                    item["FirstName"] = "Johnson";
+                    item["Surname"] = "Johnson";
+                    item["FirstName"] = "Andy";
                     item["CellPhone"] = "07700900789";
                     // ID 2 is the second home, added after the first in PopulatePropertyList.
                     item["Property"] = new SPFieldLookupValue(2, "15 Queens Square, West Area, Durham, DD1 3RW");
@@ -203,11 +203,11 @@ namespace PropertyManagementFeatures
         /// <summary>
         /// Adds the same five fees to each home: 300 + 200 + 150 + 550 + 150 = 1350 per property.
         /// </summary>
-        protected void PopulateFeeList()
+        protected void PopulateFeeList(SPWeb featureWeb)
         {
-            using (SPSite site = new SPSite(SPContext.Current.Site.ID))
+            using (SPSite site = new SPSite(featureWeb.Site.ID))
             {
-                using (SPWeb web = site.OpenWeb())
+                using (SPWeb web = site.OpenWeb(featureWeb.ID))
                 {
                     SPList list = web.Lists["Fees"];
                     SPListItem item = list.Items.Add();
@@ -278,11 +278,11 @@ namespace PropertyManagementFeatures
             }
         }
 
-        protected void PopulatePropertyFeaturesList()
+        protected void PopulatePropertyFeaturesList(SPWeb featureWeb)
         {
-            using (SPSite site = new SPSite(SPContext.Current.Site.ID))
+            using (SPSite site = new SPSite(featureWeb.Site.ID))
             {
-                using (SPWeb web = site.OpenWeb())
+                using (SPWeb web = site.OpenWeb(featureWeb.ID))
                 {
                     // The list is looked up by this exact display name; the spelling must match
                     // the list title in the site, or the indexer throws.
@@ -347,11 +347,11 @@ namespace PropertyManagementFeatures
         /// Five rooms go to the first home and five to the second, each tied by hard-coded lookup
         /// ID.
         /// </summary>
-        protected void PopulateRoomList()
+        protected void PopulateRoomList(SPWeb featureWeb)
         {
-            using (SPSite site = new SPSite(SPContext.Current.Site.ID))
+            using (SPSite site = new SPSite(featureWeb.Site.ID))
             {
-                using (SPWeb web = site.OpenWeb())
+                using (SPWeb web = site.OpenWeb(featureWeb.ID))
                 {
                     SPList list = web.Lists["Rooms"];
                     SPListItem item = list.Items.Add();
@@ -445,11 +445,11 @@ namespace PropertyManagementFeatures
         /// Viewings are placed relative to the day of activation, so the sample bookings always
         /// fall in the days just after the feature is turned on.
         /// </summary>
-        protected void PopulateViewingAppointmentList()
+        protected void PopulateViewingAppointmentList(SPWeb featureWeb)
         {
-            using (SPSite site = new SPSite(SPContext.Current.Site.ID))
+            using (SPSite site = new SPSite(featureWeb.Site.ID))
             {
-                using (SPWeb web = site.OpenWeb())
+                using (SPWeb web = site.OpenWeb(featureWeb.ID))
                 {
                     SPFieldUserValue userValue1 = new SPFieldUserValue(web, web.CurrentUser.ID, web.CurrentUser.LoginName);
                     SPList list = web.Lists["ViewingAppointments"];

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using Microsoft.SharePoint;
@@ -28,10 +29,11 @@ namespace PropertyManagementFeatures
        /// </summary>
        public override void FeatureActivated(SPFeatureReceiverProperties properties)
        {
-           CustomisePropertyDocumentLibrary();
-           CustomisePropertyImageLibrary();
+           SPWeb featureWeb = (SPWeb)properties.Feature.Parent;
+           CustomisePropertyDocumentLibrary(featureWeb);
+           CustomisePropertyImageLibrary(featureWeb);
 
-           BindEventHandlers();
+           BindEventHandlers(featureWeb);
           
        }
 
@@ -54,17 +56,20 @@ namespace PropertyManagementFeatures
        /// Adds a "Property" lookup to the document library so each document can point at a
        /// property; it shows the lookup list's default column.
        /// </summary>
-       protected void CustomisePropertyDocumentLibrary()
+       protected void CustomisePropertyDocumentLibrary(SPWeb featureWeb)
        {
 
-           using (SPSite site = new SPSite(SPContext.Current.Site.ID))
-           using (SPWeb web = site.OpenWeb())
+           using (SPSite site = new SPSite(featureWeb.Site.ID))
+           using (SPWeb web = site.OpenWeb(featureWeb.ID))
            {
                SPList list = web.Lists["Property Documents"];
                SPList listProperties = web.Lists["Properties"];
-               // Adding a field that already exists throws, so activating twice fails at this
-               // step.
-               list.Fields.AddLookup("Property", listProperties.ID, false);
+               // Adding a field that already exists throws, so a former activation's lookup is
+               // kept.
+               if (!list.Fields.ContainsField("Property"))
+               {
+                   list.Fields.AddLookup("Property", listProperties.ID, false);
+               }
                list.Update();
 
                SPFieldLookup categoriesLookup = (SPFieldLookup)list.Fields["Property"];
@@ -78,15 +83,18 @@ namespace PropertyManagementFeatures
        /// <summary>
        /// Adds a "Property" lookup to the pictures library so each picture can point at a property.
        /// </summary>
-       protected void CustomisePropertyImageLibrary()
+       protected void CustomisePropertyImageLibrary(SPWeb featureWeb)
        {
 
-           using (SPSite site = new SPSite(SPContext.Current.Site.ID))
-           using (SPWeb web = site.OpenWeb())
+           using (SPSite site = new SPSite(featureWeb.Site.ID))
+           using (SPWeb web = site.OpenWeb(featureWeb.ID))
            {
                SPList list = web.Lists["Property Pictures"];
                SPList listProperties = web.Lists["Properties"];
-               list.Fields.AddLookup("Property", listProperties.ID, false);
+               if (!list.Fields.ContainsField("Property"))
+               {
+                   list.Fields.AddLookup("Property", listProperties.ID, false);
+               }
                list.Update();
 
                SPFieldLookup categoriesLookup = (SPFieldLookup)list.Fields["Property"];
@@ -105,10 +113,10 @@ namespace PropertyManagementFeatures
        /// <summary>
        /// Registers the same receiver class for add and update events on viewing appointments.
        /// </summary>
-       protected void BindEventHandlers()
+       protected void BindEventHandlers(SPWeb featureWeb)
        {
-           using (SPSite site = new SPSite(SPContext.Current.Site.ID))
-           using (SPWeb web = site.OpenWeb())
+           using (SPSite site = new SPSite(featureWeb.Site.ID))
+           using (SPWeb web = site.OpenWeb(featureWeb.ID))
            {
                SPList list = web.Lists["ViewingAppointments"];
                // The strong name must exactly match the deployed assembly, or the receiver cannot
@@ -116,10 +124,13 @@ namespace PropertyManagementFeatures
                string ASM = "PropertyManagementFeatures, Version=1.0.0.0, Culture=neutral, PublicKeyToken=49dee2d491642181";
                string Class = "PropertyManagementFeatures.FeatureCode.ViewingAppointmentItemEventReceiver";
 
-               // A second activation registers the handlers again, so each event would then run
-               // the receiver twice.
-               list.EventReceivers.Add(SPEventReceiverType.ItemAdded, ASM, Class);
-               list.EventReceivers.Add(SPEventReceiverType.ItemUpdated, ASM, Class);
+               // A second activation finds the handlers registered and adds none, so each event
+               // runs the receiver once.
+               if (!list.EventReceivers.Cast<SPEventReceiverDefinition>().Any(r => r.Class == Class))
+               {
+                   list.EventReceivers.Add(SPEventReceiverType.ItemAdded, ASM, Class);
+                   list.EventReceivers.Add(SPEventReceiverType.ItemUpdated, ASM, Class);
+               }
            
            }
        }

@@ -358,7 +358,7 @@ namespace PropertyManagementFeatures
             // logEvaluationTaskCompleted
             // 
             this.logEvaluationTaskCompleted.Duration = System.TimeSpan.Parse("-10675199.02:48:05.4775808");
-            this.logEvaluationTaskCompleted.EventId = Microsoft.SharePoint.Workflow.SPWorkflowHistoryEventType.WorkflowComment;
+            this.logEvaluationTaskCompleted.EventId = Microsoft.SharePoint.Workflow.SPWorkflowHistoryEventType.TaskCompleted;
             activitybind53.Name = "PropertyManagementWorkflowFeature";
             activitybind53.Path = "HistoryDescription";
             activitybind54.Name = "PropertyManagementWorkflowFeature";

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using Microsoft.SharePoint;
 using Microsoft.SharePoint.Workflow;
@@ -14,8 +15,9 @@ namespace PropertyManagementFeatures
         public override void FeatureActivated(SPFeatureReceiverProperties properties)
         {
 
-            using (SPSite site = new SPSite(SPContext.Current.Site.ID))
-            using (SPWeb web = site.OpenWeb())
+            SPWeb featureWeb = (SPWeb)properties.Feature.Parent;
+            using (SPSite site = new SPSite(featureWeb.Site.ID))
+            using (SPWeb web = site.OpenWeb(featureWeb.ID))
             {
                 SPList taskList,taskHistory;
                 SPList propertyList;
@@ -33,11 +35,13 @@ namespace PropertyManagementFeatures
                     taskList = web.Lists[gtaskList];
 
 
-                    // These three task content types have to exist in the web already; the ids are
-                    // fixed and must match the task types the workflow creates.
-                    SPContentType propertyTaskType = web.ContentTypes[new SPContentTypeId("0x0108010084565D92BEFE4a75A28C2F658B7B1234")];
-                    SPContentType documentReviewTaskType = web.ContentTypes[new SPContentTypeId("0x0108010084565D92BEFE4a75A28C2F658B7B1222")];
-                    SPContentType listingTaskType = web.ContentTypes[new SPContentTypeId("0x0108010084565D92BEFE4a75A28C2F658B7B3333")];
+                    // These three task content types have to exist in the web or a parent web already;
+                    // the ids are fixed and must match the task types the workflow creates. A new list
+                    // takes content types only once their management is on.
+                    SPContentType propertyTaskType = web.AvailableContentTypes[new SPContentTypeId("0x0108010084565D92BEFE4a75A28C2F658B7B1234")];
+                    SPContentType documentReviewTaskType = web.AvailableContentTypes[new SPContentTypeId("0x0108010084565D92BEFE4a75A28C2F658B7B1222")];
+                    SPContentType listingTaskType = web.AvailableContentTypes[new SPContentTypeId("0x0108010084565D92BEFE4a75A28C2F658B7B3333")];
+                    taskList.ContentTypesEnabled = true;
                     taskList.ContentTypes.Add(propertyTaskType);
                     taskList.ContentTypes.Add(documentReviewTaskType);
                     taskList.ContentTypes.Add(listingTaskType);
@@ -66,8 +70,7 @@ namespace PropertyManagementFeatures
                 propertyList = web.Lists["Properties"];
 
                 SPWorkflowTemplate wfTemplate = web.WorkflowTemplates[new Guid("81b291a0-5a0f-461f-92b3-53287c7e02af")];
-                // Each activation adds another association; nothing checks whether one with this
-                // name is already on the list.
+                // A former activation's association with this name is reused rather than added again.
                 SPWorkflowAssociation wfTemplatePropertyProcesAssociation = SPWorkflowAssociation.CreateListAssociation(wfTemplate, "Property Management Workflow", taskList, taskHistory);
                 // The workflow starts only when a property is created, never by hand and never on
                 // edit.
@@ -76,10 +79,11 @@ namespace PropertyManagementFeatures
                 wfTemplatePropertyProcesAssociation.AutoStartChange = false;
 
                 // Only the association returned here is the stored one, so the variable is
-                // replaced before it is enabled.
-                wfTemplatePropertyProcesAssociation = propertyList.AddWorkflowAssociation(wfTemplatePropertyProcesAssociation);
+                // replaced before it is enabled, and the change is saved by Update.
+                wfTemplatePropertyProcesAssociation = propertyList.WorkflowAssociations.GetAssociationByName("Property Management Workflow", CultureInfo.InvariantCulture) ?? propertyList.AddWorkflowAssociation(wfTemplatePropertyProcesAssociation);
                 
                 wfTemplatePropertyProcesAssociation.Enabled = true;
+                propertyList.WorkflowAssociations.Update(wfTemplatePropertyProcesAssociation);
 
             }
 

@@ -16,7 +16,7 @@ namespace PropertyManagementFeatures.Tests
             string[] lists = { "Properties", "Vendors", "Fees", "Property Featurs", "Rooms", "ViewingAppointments" };
             Assert.Equal(new[] { 2, 3, 10, 10, 10, 4 }, lists.Select(title => web.Lists[title].Items.Count));
             SPListItem home = web.Lists["Properties"].GetItemById(1);
-            Assert.Equal("Offer Over", home["Property Type"]);
+            Assert.Equal("Bungalow", home["Property Type"]);
             Assert.Equal(230000, home["Property_x0020_Price"]);
             Assert.Equal("1;#9 John Street", web.Lists["Vendors"].GetItemById(1)["Property"]);
             Assert.Equal("2;#15 Queens Square", web.Lists["ViewingAppointments"].GetItemById(4)["Property"]);
@@ -38,12 +38,23 @@ namespace PropertyManagementFeatures.Tests
         }
 
         [Fact]
-        public void TypesActivatedASecondTimeThrowsAtTheExistingLookup()
+        public void FeaturesActivatedAgainAfterDeactivationAddNothingTwice()
         {
-            SPWeb web = Host.Activate(Host.NewWeb(), "ListInstances", "PropertyManagementTypes");
+            string[] features = { "ListInstances", "PropertyManagementTypes", "PropertyManagementWorkflow" };
+            SPWeb web = Host.ActivateAll();
 
-            Assert.Throws<InvalidOperationException>(() => Host.Activate(web, "PropertyManagementTypes"));
-            Assert.Single(web.Lists["ViewingAppointments"].EventReceivers, r => r.Type == SPEventReceiverType.ItemAdded);
+            foreach (string feature in features)
+            {
+                web.Features.Remove(Host.Install(feature));
+                Host.Activate(web, feature);
+            }
+
+            Assert.Equal(new[] { 2, 3, 10, 10, 10, 4 }, new[] { "Properties", "Vendors", "Fees", "Property Featurs", "Rooms", "ViewingAppointments" }.Select(title => web.Lists[title].Items.Count));
+            Assert.Single(web.Lists["Property Pictures"].Fields, f => f.InternalName == "Property");
+            Assert.Equal(2, web.Lists["ViewingAppointments"].EventReceivers.Count);
+            Assert.Single(web.Lists["Properties"].WorkflowAssociations);
+            Host.AddProperty(web);
+            Assert.Single(web.Lists["Property Management Tasks"].Items);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Web;
 using Microsoft.SharePoint;
 using Microsoft.SharePoint.Administration;
 using Xunit;
@@ -22,12 +23,20 @@ namespace PropertyManagementFeatures.Tests
             return SPSite.Create(Owner).OpenWeb();
         }
 
+        public static Guid Install(string feature)
+        {
+            return SPFarm.Local.FeatureDefinitions.Add(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Features", feature, "Feature.xml")).Id;
+        }
+
+        /// <summary>
+        /// Activates the features as a command-line tool does: outside a request.
+        /// </summary>
         public static SPWeb Activate(SPWeb web, params string[] features)
         {
+            HttpContext.Current = null;
             foreach (string feature in features)
             {
-                string manifest = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Features", feature, "Feature.xml");
-                web.Features.Add(SPFarm.Local.FeatureDefinitions.Add(manifest).Id);
+                web.Features.Add(Install(feature));
             }
             return web;
         }

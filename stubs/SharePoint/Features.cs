@@ -1,7 +1,8 @@
 // Stand-in for SharePoint's features (Microsoft.SharePoint, .Administration): a feature is installed
 // from its Feature.xml; activating it on a web provisions the elements of its element manifests
 // (list instances with their columns, content types, workflow templates), then creates the receiver
-// class that Feature.xml names and calls FeatureActivated with SPContext.Current set to the site.
+// class that Feature.xml names and calls FeatureActivated with the web as the feature's parent;
+// deactivating it calls FeatureDeactivating.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -78,9 +79,20 @@ namespace Microsoft.SharePoint
             {
                 Provision(element);
             }
-            SPContext.Current = new SPContext(web);
-            SPFeatureReceiver receiver = (SPFeatureReceiver)Activator.CreateInstance(SPUtility.LoadType(definition.ReceiverAssembly, definition.ReceiverClass));
-            receiver.FeatureActivated(new SPFeatureReceiverProperties());
+            Receiver(definition).FeatureActivated(new SPFeatureReceiverProperties { Feature = new SPFeature { Parent = web } });
+        }
+
+        /// <summary>
+        /// Deactivates the feature; what it provisioned stays.
+        /// </summary>
+        public void Remove(Guid featureId)
+        {
+            Receiver(SPFarm.Local.FeatureDefinitions[featureId]).FeatureDeactivating(new SPFeatureReceiverProperties { Feature = new SPFeature { Parent = web } });
+        }
+
+        private static SPFeatureReceiver Receiver(SPFeatureDefinition definition)
+        {
+            return (SPFeatureReceiver)Activator.CreateInstance(SPUtility.LoadType(definition.ReceiverAssembly, definition.ReceiverClass));
         }
 
         private void Provision(XElement element)
@@ -88,6 +100,11 @@ namespace Microsoft.SharePoint
             switch (element.Name.LocalName)
             {
                 case "ListInstance":
+                    // A list that a former activation provisioned is kept as it is.
+                    if (web.Lists.Exists(l => l.Title == (string)element.Attribute("Title")))
+                    {
+                        break;
+                    }
                     SPList list = web.Lists[web.Lists.Add((string)element.Attribute("Title"), (string)element.Attribute("Description"), (SPListTemplateType)(int)element.Attribute("TemplateType"))];
                     foreach (XElement field in element.Elements())
                     {
@@ -112,8 +129,17 @@ namespace Microsoft.SharePoint
         }
     }
 
+    public class SPFeature
+    {
+        /// <summary>
+        /// The web that the feature is activated on.
+        /// </summary>
+        public object Parent { get; internal set; }
+    }
+
     public class SPFeatureReceiverProperties
     {
+        public SPFeature Feature { get; internal set; }
     }
 
     public abstract class SPFeatureReceiver

@@ -53,9 +53,9 @@ namespace Microsoft.SharePoint
             Title = title;
             Fields = new SPFieldCollection(this);
             Items = new SPListItemCollection(this);
-            ContentTypes = new List<SPContentType>();
+            ContentTypes = new SPContentTypeCollection(this);
             EventReceivers = new SPEventReceiverDefinitionCollection();
-            WorkflowAssociations = new Dictionary<Guid, SPWorkflowAssociation>();
+            WorkflowAssociations = new SPWorkflowAssociationCollection();
             string columns = "Title Author Editor";
             if (templateType == SPListTemplateType.Tasks)
             {
@@ -80,9 +80,15 @@ namespace Microsoft.SharePoint
         public SPWeb ParentWeb { get; private set; }
         public SPFieldCollection Fields { get; private set; }
         public SPListItemCollection Items { get; private set; }
-        public List<SPContentType> ContentTypes { get; private set; }
+        public SPContentTypeCollection ContentTypes { get; private set; }
+
+        /// <summary>
+        /// Content type management, off in a new list: then no content type can be added.
+        /// </summary>
+        public bool ContentTypesEnabled { get; set; }
+
         public SPEventReceiverDefinitionCollection EventReceivers { get; private set; }
-        public Dictionary<Guid, SPWorkflowAssociation> WorkflowAssociations { get; private set; }
+        public SPWorkflowAssociationCollection WorkflowAssociations { get; private set; }
 
         public string DefaultViewUrl
         {
@@ -94,10 +100,13 @@ namespace Microsoft.SharePoint
             return Items.Find(i => i.ID == id) ?? throw new ArgumentException("Item " + id + " does not exist in '" + Title + "'.");
         }
 
+        /// <summary>
+        /// Stores a copy of the association and returns it.
+        /// </summary>
         public SPWorkflowAssociation AddWorkflowAssociation(SPWorkflowAssociation association)
         {
-            WorkflowAssociations[association.Id] = association;
-            return association;
+            WorkflowAssociations.Update(association);
+            return WorkflowAssociations[association.Id];
         }
 
         public void Update()
@@ -338,6 +347,26 @@ namespace Microsoft.SharePoint
         public override string ToString()
         {
             return id;
+        }
+    }
+
+    public class SPContentTypeCollection : List<SPContentType>
+    {
+        private readonly SPList list;
+
+        internal SPContentTypeCollection(SPList list)
+        {
+            this.list = list;
+        }
+
+        public new SPContentType Add(SPContentType contentType)
+        {
+            if (!list.ContentTypesEnabled)
+            {
+                throw new InvalidOperationException("Content type management is not enabled on '" + list.Title + "'.");
+            }
+            base.Add(contentType ?? throw new ArgumentNullException("contentType"));
+            return contentType;
         }
     }
 

@@ -4,12 +4,15 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Mail;
+using System.Web;
 using Microsoft.SharePoint.Workflow;
 
 namespace Microsoft.SharePoint
 {
     public class SPContext
     {
+        private static SPContext current;
+
         internal SPContext(SPWeb web)
         {
             Web = web;
@@ -17,9 +20,14 @@ namespace Microsoft.SharePoint
         }
 
         /// <summary>
-        /// The site of the running request; the host sets it when it activates a feature.
+        /// The web that requests here are made on, the host's site; null outside a request, as in a
+        /// command-line tool.
         /// </summary>
-        public static SPContext Current { get; internal set; }
+        public static SPContext Current
+        {
+            get { return HttpContext.Current == null ? null : current; }
+            internal set { current = value; }
+        }
 
         public SPSite Site { get; private set; }
         public SPWeb Web { get; private set; }
@@ -41,17 +49,31 @@ namespace Microsoft.SharePoint
         public Guid ID { get; private set; }
 
         /// <summary>
-        /// The host's part: creates a site whose owner is its first user and the current user.
+        /// The host's part: creates the site that requests here are made on, whose owner is its
+        /// first user and the current user.
         /// </summary>
         public static SPSite Create(string ownerLogin)
         {
             Guid id = Guid.NewGuid();
             webs[id] = new SPWeb(id, ownerLogin);
+            SPContext.Current = new SPContext(webs[id]);
             return new SPSite(id);
         }
 
         public SPWeb OpenWeb()
         {
+            return webs[ID];
+        }
+
+        /// <summary>
+        /// A site here has one web, its root web.
+        /// </summary>
+        public SPWeb OpenWeb(Guid webId)
+        {
+            if (webs[ID].ID != webId)
+            {
+                throw new FileNotFoundException("There is no web with the id " + webId + " in this site.");
+            }
             return webs[ID];
         }
 
@@ -67,6 +89,7 @@ namespace Microsoft.SharePoint
         internal SPWeb(Guid siteId, string ownerLogin)
         {
             this.siteId = siteId;
+            ID = Guid.NewGuid();
             SiteUsers = new SPUserCollection();
             SiteUsers.Add(ownerLogin, "", ownerLogin, "");
             CurrentUser = SiteUsers[0];
@@ -83,10 +106,20 @@ namespace Microsoft.SharePoint
             get { return new SPSite(siteId); }
         }
 
+        public Guid ID { get; private set; }
         public SPUser CurrentUser { get; set; }
         public SPUserCollection SiteUsers { get; private set; }
         public SPListCollection Lists { get; private set; }
         public Dictionary<SPContentTypeId, SPContentType> ContentTypes { get; private set; }
+
+        /// <summary>
+        /// The content types of this web and of its parents; a site here has just one web.
+        /// </summary>
+        public Dictionary<SPContentTypeId, SPContentType> AvailableContentTypes
+        {
+            get { return ContentTypes; }
+        }
+
         public Dictionary<Guid, SPWorkflowTemplate> WorkflowTemplates { get; private set; }
         public SPFeatureCollection Features { get; private set; }
 

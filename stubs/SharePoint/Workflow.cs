@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Workflow.Activities;
 using System.Workflow.ComponentModel;
@@ -15,8 +16,7 @@ namespace Microsoft.SharePoint.Workflow
         WorkflowStarted,
         WorkflowCompleted,
         TaskCreated,
-        TaskCompleted,
-        WorkflowComment
+        TaskCompleted
     }
 
     public class SPWorkflowTemplate
@@ -34,6 +34,7 @@ namespace Microsoft.SharePoint.Workflow
     public class SPWorkflowAssociation
     {
         public Guid Id { get; private set; }
+        public string Name { get; private set; }
         public SPWorkflowTemplate BaseTemplate { get; private set; }
         public SPList TaskList { get; private set; }
         public SPList HistoryList { get; private set; }
@@ -44,7 +45,28 @@ namespace Microsoft.SharePoint.Workflow
 
         public static SPWorkflowAssociation CreateListAssociation(SPWorkflowTemplate baseTemplate, string name, SPList taskList, SPList historyList)
         {
-            return new SPWorkflowAssociation { Id = Guid.NewGuid(), BaseTemplate = baseTemplate, TaskList = taskList, HistoryList = historyList };
+            return new SPWorkflowAssociation { Id = Guid.NewGuid(), Name = name, BaseTemplate = baseTemplate, TaskList = taskList, HistoryList = historyList, Enabled = true };
+        }
+
+        internal SPWorkflowAssociation Copy()
+        {
+            return (SPWorkflowAssociation)MemberwiseClone();
+        }
+    }
+
+    /// <summary>
+    /// A list's associations, stored as copies: a change to one is saved by Update.
+    /// </summary>
+    public class SPWorkflowAssociationCollection : Dictionary<Guid, SPWorkflowAssociation>
+    {
+        public SPWorkflowAssociation GetAssociationByName(string name, CultureInfo culture)
+        {
+            return Values.FirstOrDefault(a => a.Name == name);
+        }
+
+        public void Update(SPWorkflowAssociation association)
+        {
+            this[association.Id] = association.Copy();
         }
     }
 
