@@ -8,13 +8,15 @@ namespace PropertyManagementFeatures.Tests
 {
     public class FeatureTests
     {
+        private static readonly string[] SampleLists = { "Properties", "Vendors", "Fees", "Property Featurs", "Rooms", "ViewingAppointments" };
+        private static readonly int[] SampleCounts = { 2, 3, 10, 10, 10, 4 };
+
         [Fact]
         public void ListInstancesFillsTheSixListsWithLookupsToTheFirstTwoProperties()
         {
             SPWeb web = Host.Activate(Host.NewWeb(), "ListInstances");
 
-            string[] lists = { "Properties", "Vendors", "Fees", "Property Featurs", "Rooms", "ViewingAppointments" };
-            Assert.Equal(new[] { 2, 3, 10, 10, 10, 4 }, lists.Select(title => web.Lists[title].Items.Count));
+            Assert.Equal(SampleCounts, SampleLists.Select(title => web.Lists[title].Items.Count));
             SPListItem home = web.Lists["Properties"].GetItemById(1);
             Assert.Equal("Bungalow", home["Property Type"]);
             Assert.Equal(230000, home["Property_x0020_Price"]);
@@ -40,16 +42,15 @@ namespace PropertyManagementFeatures.Tests
         [Fact]
         public void FeaturesActivatedAgainAfterDeactivationAddNothingTwice()
         {
-            string[] features = { "ListInstances", "PropertyManagementTypes", "PropertyManagementWorkflow" };
             SPWeb web = Host.ActivateAll();
 
-            foreach (string feature in features)
+            foreach (string feature in Host.Features)
             {
                 web.Features.Remove(Host.Install(feature));
                 Host.Activate(web, feature);
             }
 
-            Assert.Equal(new[] { 2, 3, 10, 10, 10, 4 }, new[] { "Properties", "Vendors", "Fees", "Property Featurs", "Rooms", "ViewingAppointments" }.Select(title => web.Lists[title].Items.Count));
+            Assert.Equal(SampleCounts, SampleLists.Select(title => web.Lists[title].Items.Count));
             Assert.Single(web.Lists["Property Pictures"].Fields, f => f.InternalName == "Property");
             Assert.Equal(2, web.Lists["ViewingAppointments"].EventReceivers.Count);
             Assert.Single(web.Lists["Properties"].WorkflowAssociations);

@@ -41,9 +41,14 @@ namespace PropertyManagementFeatures.Tests
             return web;
         }
 
+        /// <summary>
+        /// The solution's features, in the order that they are activated.
+        /// </summary>
+        public static readonly string[] Features = { "ListInstances", "PropertyManagementTypes", "PropertyManagementWorkflow" };
+
         public static SPWeb ActivateAll()
         {
-            return Activate(NewWeb(), "ListInstances", "PropertyManagementTypes", "PropertyManagementWorkflow");
+            return Activate(NewWeb(), Features);
         }
 
         public static SPListItem AddProperty(SPWeb web)
